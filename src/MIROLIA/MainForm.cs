@@ -150,7 +150,7 @@ namespace MIROLIA
                 this.Label_num.Text = iro.ToString();
 
                 //ソング開始額取得
-                check_file.ReadChar();
+                check_file.ReadByte();
 
                 //ロードイワダシ先、初期化先読み込みアンド変換
                 check_file.ReadInt16();
@@ -163,19 +163,19 @@ namespace MIROLIA
                 testint = 0x20;
                 System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift_JIS");
                 byte[] name_byte = check_file.ReadBytes(testint);
-                // All 32 bytes are decoded, so trailing zero padding stays in the string as NUL
-                // characters.
-                string name_str = enc.GetString(name_byte);
+                // All 32 bytes are decoded, then cut at the first NUL, so the zero padding does
+                // not stay in the string.
+                string name_str = enc.GetString(name_byte).Split('\0')[0];
                 Text_Music.Text = INIT_01 = name_str;
 
                 //作曲者の取得
                 byte[] comp_byte = check_file.ReadBytes(testint);
-                name_str = enc.GetString(comp_byte);
+                name_str = enc.GetString(comp_byte).Split('\0')[0];
                 Text_Composer.Text = INIT_02 = name_str;
 
                 //著作権の取得
                 byte[] cr_byte = check_file.ReadBytes(testint);
-                name_str = enc.GetString(cr_byte);
+                name_str = enc.GetString(cr_byte).Split('\0')[0];
                 Text_Copyright.Text = INIT_03 = name_str;
 
                 //どうでもいいもの読み込み
@@ -396,17 +396,17 @@ namespace MIROLIA
                         // Each text field is written from its fixed offset and then zero-filled to
                         // 32 bytes by nullin.
                         enc.Seek(0xE, SeekOrigin.Begin);
-                        temp = System.Text.Encoding.Default.GetBytes(Text_Music.Text);
+                        temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Music.Text);
                         enc.BaseStream.Write(temp, 0, temp.Length);
                         nullin(temp.Length,enc);
 
                         enc.Seek(0x2E, SeekOrigin.Begin);
-                        temp = System.Text.Encoding.Default.GetBytes(Text_Composer.Text);
+                        temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Composer.Text);
                         enc.BaseStream.Write(temp, 0, temp.Length);
                         nullin(temp.Length, enc);
 
                         enc.Seek(0x4E, SeekOrigin.Begin);
-                        temp = System.Text.Encoding.Default.GetBytes(Text_Copyright.Text);
+                        temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Copyright.Text);
                         enc.BaseStream.Write(temp, 0, temp.Length);
                         nullin(temp.Length,enc);
 

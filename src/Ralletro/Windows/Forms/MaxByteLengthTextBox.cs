@@ -50,6 +50,18 @@ namespace Ralletro.Windows.Forms {
             base.WndProc(ref m);
         }
 
+        // Mono pastes Ctrl+V and Shift+Insert itself without sending WM_PASTE, so the keys are
+        // handed to the WM_PASTE handling above.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+            if (keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert)) {
+                Message m = Message.Create(this.Handle, 0x302, IntPtr.Zero, IntPtr.Zero);
+                this.WndProc(ref m);
+                return true;
+            }
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         protected virtual void OnChar(KeyPressEventArgs e) {
             if (Char.IsControl(e.KeyChar)) {
                 return;
@@ -70,7 +82,7 @@ namespace Ralletro.Windows.Forms {
         }
 
         protected virtual void OnPaste(EventArgs e) {
-            object text = Clipboard.GetDataObject().GetData(DataFormats.Text);
+            object text = Clipboard.GetDataObject().GetData(DataFormats.UnicodeText);
             if (text == null) {
                 return;
             }
