@@ -105,7 +105,7 @@ namespace MIROLIA
         {
             // Reads the header in file order. Each read must consume exactly its field's bytes so
             // that the later fields are read from their fixed offsets.
-            FileStream check_fileStream = new FileStream(f_name, FileMode.OpenOrCreate);
+            FileStream check_fileStream = new FileStream(f_name, FileMode.Open, FileAccess.Read);
             BinaryReader check_file = new BinaryReader(check_fileStream, System.Text.Encoding.Default);
 
             //頭4文字の字取得
@@ -384,8 +384,13 @@ namespace MIROLIA
                 {
                     // A different target first receives a full copy of the original, so only the
                     // header bytes patched below differ. Saving onto the loaded path patches it in
-                    // place.
-                    if (filepath != saveFileDialog.FileName) File.Copy(filepath, saveFileDialog.FileName, true);
+                    // place. A copy of a read-only original is read-only too, so it is made
+                    // writable for the patch.
+                    if (filepath != saveFileDialog.FileName)
+                    {
+                        File.Copy(filepath, saveFileDialog.FileName, true);
+                        File.SetAttributes(saveFileDialog.FileName, File.GetAttributes(saveFileDialog.FileName) & ~FileAttributes.ReadOnly);
+                    }
 
                         // Open, not Create: the file must already exist with the original
                         // contents.
@@ -393,21 +398,21 @@ namespace MIROLIA
                         BinaryWriter enc = new BinaryWriter(open_file, System.Text.Encoding.GetEncoding(932));
 
                         byte[] temp = null;
-                        // Each text field is written from its fixed offset and then zero-filled to
-                        // 32 bytes by nullin.
+                        // Each text field is written from its fixed offset, cut at 32 bytes so it
+                        // never runs into the next field, and then zero-filled to 32 bytes by nullin.
                         enc.Seek(0xE, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Music.Text);
-                        enc.BaseStream.Write(temp, 0, temp.Length);
+                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
                         nullin(temp.Length,enc);
 
                         enc.Seek(0x2E, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Composer.Text);
-                        enc.BaseStream.Write(temp, 0, temp.Length);
+                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
                         nullin(temp.Length, enc);
 
                         enc.Seek(0x4E, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Copyright.Text);
-                        enc.BaseStream.Write(temp, 0, temp.Length);
+                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
                         nullin(temp.Length,enc);
 
                         enc.Seek(0x7B, SeekOrigin.Begin);

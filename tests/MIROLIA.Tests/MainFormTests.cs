@@ -72,8 +72,12 @@ namespace MIROLIA.Tests
         {
             string path = Castle();
 
-            Ui.Answer(Ui.FileDialog(path, "Open"));
-            Click("Button_fload");
+            // Held open for reading elsewhere, as a read-only file would be, it still loads.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Ui.Answer(Ui.FileDialog(path, "Open"));
+                Click("Button_fload");
+            }
 
             Assert.Equal("12", Text("Label_num"));
             Assert.Equal("castle.nsf", Text("Label_filename"));
@@ -208,8 +212,12 @@ namespace MIROLIA.Tests
         {
             byte[] original = Ui.Nsf(12, 1, "Castle Theme", "Tomo", "2008", 0);
             string path = Write("castle.nsf", original);
+            File.SetAttributes(path, FileAttributes.ReadOnly);
             form.File_Load(path);
             Get<TextBox>("Text_Music").Text = "ドラゴンの城 Remix";
+            // Pasted from the text box's context menu, which takes in more than 32 bytes.
+            string copyright = "Copyright 2008 Tomo and Dragon Castle Team";
+            Get<TextBox>("Text_Copyright").Text = copyright;
             Get<CheckBox>("Check_vrc6").Checked = true;
             Get<CheckBox>("Check_fds").Checked = true;
             Get<CheckBox>("Check_logout").Checked = true;
@@ -218,8 +226,10 @@ namespace MIROLIA.Tests
             Ui.Answer(Ui.FileDialog(output, "Save"), Ui.Press("OK", captions));
             Click("Button_edit");
 
-            Assert.Equal(Ui.Nsf(12, 1, "ドラゴンの城 Remix", "Tomo", "2008", 5), File.ReadAllBytes(output));
+            Assert.Equal(Ui.Nsf(12, 1, "ドラゴンの城 Remix", "Tomo", copyright.Substring(0, 32), 5), File.ReadAllBytes(output));
             Assert.Equal(original, File.ReadAllBytes(path));
+            // The original was read-only; the copy must not be, or it cannot be patched.
+            Assert.Equal(FileAttributes.Normal, File.GetAttributes(output));
             string[] log = File.ReadAllLines(Path.Combine(dir, "copy_logfile.log"), Ui.Sjis);
             Assert.Contains("Original music name : Castle Theme", log);
             Assert.Contains("Changed music name : ドラゴンの城 Remix", log);

@@ -13,7 +13,7 @@ namespace Ralletro.Windows.Forms {
 
         [Description("エディット コントロールに入力できる最大文字バイト数を指定します。")]
         [Category("動作")]
-        [DefaultValue(ushort.MaxValue)]
+        [DefaultValue(32)]
         public virtual int MaxByteLength {
             get { return this._MaxByteLength; }
             set {
