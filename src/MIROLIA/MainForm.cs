@@ -39,8 +39,8 @@ namespace MIROLIA
     public partial class MainForm : Form
     {
         #region 変数定義
-        string INIT_01 = null, INIT_02 = null, INIT_03 = null;
-        int INIT_04 = 0;
+        string INIT_MUSIC = null, INIT_COMPOSER = null, INIT_COPYRIGHT = null;
+        int INIT_SOUND = 0;
         /// <summary>
         /// Path of the loaded file. Saving copies from it, so it must still exist when Output is
         /// pressed.
@@ -166,17 +166,17 @@ namespace MIROLIA
                 // All 32 bytes are decoded, then cut at the first NUL, so the zero padding does
                 // not stay in the string.
                 string name_str = enc.GetString(name_byte).Split('\0')[0];
-                Text_Music.Text = INIT_01 = name_str;
+                Text_Music.Text = INIT_MUSIC = name_str;
 
                 //作曲者の取得
                 byte[] comp_byte = check_file.ReadBytes(testint);
                 name_str = enc.GetString(comp_byte).Split('\0')[0];
-                Text_Composer.Text = INIT_02 = name_str;
+                Text_Composer.Text = INIT_COMPOSER = name_str;
 
                 //著作権の取得
                 byte[] cr_byte = check_file.ReadBytes(testint);
                 name_str = enc.GetString(cr_byte).Split('\0')[0];
-                Text_Copyright.Text = INIT_03 = name_str;
+                Text_Copyright.Text = INIT_COPYRIGHT = name_str;
 
                 //どうでもいいもの読み込み
                 check_file.ReadInt16();
@@ -190,8 +190,8 @@ namespace MIROLIA
                 kuma = check_file.ReadByte();
 
                 int yj;
-                // The raw byte is kept in INIT_04 before yj is used up by the decoding below.
-                INIT_04 = yj = kuma;
+                // The raw byte is kept in INIT_SOUND before yj is used up by the decoding below.
+                INIT_SOUND = yj = kuma;
 
                 // Weights are tested from highest to lowest, so each test sees only the lower bits
                 // still left. For example, 33 checks FME-7 (32) and then VRC6 (1).
@@ -296,13 +296,13 @@ namespace MIROLIA
             if (dr==DialogResult.Yes)
             {  
                 // Clears first because the decoding below only sets boxes to checked. Flags absent
-                // from INIT_04 must start unchecked.
+                // from INIT_SOUND must start unchecked.
                 init();
-                this.Text_Music.Text = INIT_01;
-                this.Text_Composer.Text = INIT_02;
-                this.Text_Copyright.Text = INIT_03;
+                this.Text_Music.Text = INIT_MUSIC;
+                this.Text_Composer.Text = INIT_COMPOSER;
+                this.Text_Copyright.Text = INIT_COPYRIGHT;
 
-                int yj = INIT_04;
+                int yj = INIT_SOUND;
 
                 // Same highest-first decoding as File_Load, applied to the byte saved at load
                 // time.
@@ -451,18 +451,18 @@ namespace MIROLIA
                             write_file.WriteLine();
                             write_file.WriteLine("Original File name : " + Label_filename.Text);
                             write_file.WriteLine("Changed File name : " + System.IO.Path.GetFileName(saveFileDialog.FileName));
-                            write_file.WriteLine("Original music name : " + INIT_01);
+                            write_file.WriteLine("Original music name : " + INIT_MUSIC);
                             write_file.WriteLine("Changed music name : " + Text_Music.Text);
-                            write_file.WriteLine("Original composer name : " + INIT_02);
+                            write_file.WriteLine("Original composer name : " + INIT_COMPOSER);
                             write_file.WriteLine("Changed composer name : " + Text_Composer.Text);
-                            write_file.WriteLine("Original copyright name : " + INIT_03);
+                            write_file.WriteLine("Original copyright name : " + INIT_COPYRIGHT);
                             write_file.WriteLine("Changed copyright name : " + Text_Copyright.Text);
 
                             // Both flag lines use the same highest-first decoding. A value of 0
                             // prints the no-chip text instead of any names.
-                            int nwk = INIT_04;
+                            int nwk = INIT_SOUND;
                             write_file.Write("Original extends sound : ");
-                            if (INIT_04 == 0) write_file.Write("No Extends sound");
+                            if (INIT_SOUND == 0) write_file.Write("No Extends sound");
                             if (nwk >= 32)
                             {
                                 nwk = nwk - 32;
