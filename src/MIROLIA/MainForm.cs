@@ -143,11 +143,11 @@ namespace MIROLIA
                 // song count at offset 6.
                 check_file.ReadChar();
 
-                byte iro;
+                byte song_num;
                 //曲数の取得
-                iro = check_file.ReadByte();
+                song_num = check_file.ReadByte();
                 // The song count is one unsigned byte, so it shows as 0 to 255.
-                this.Label_num.Text = iro.ToString();
+                this.Label_num.Text = song_num.ToString();
 
                 //ソング開始額取得
                 check_file.ReadByte();
@@ -186,48 +186,46 @@ namespace MIROLIA
                 check_file.ReadInt16();
                 check_file.ReadChar();
 
-                byte kuma;
-                kuma = check_file.ReadByte();
-
-                int yj;
-                // The raw byte is kept in INIT_SOUND before yj is used up by the decoding below.
-                INIT_SOUND = yj = kuma;
+                int sound_flag;
+                // The raw byte is kept in INIT_SOUND before sound_flag is used up by the decoding
+                // below.
+                INIT_SOUND = sound_flag = check_file.ReadByte();
 
                 // Weights are tested from highest to lowest, so each test sees only the lower bits
                 // still left. For example, 33 checks FME-7 (32) and then VRC6 (1).
-                if (yj >= 32)
+                if (sound_flag >= 32)
                 {
-                    yj = yj - 32;
+                    sound_flag = sound_flag - 32;
                     this.Check_fme7.Checked = true;
                 }
 
-                if (yj >= 16)
+                if (sound_flag >= 16)
                 {
-                    yj = yj - 16;
+                    sound_flag = sound_flag - 16;
                     this.Check_n106.Checked = true;
                 }
 
-                if (yj >= 8)
+                if (sound_flag >= 8)
                 {
-                    yj = yj - 8;
+                    sound_flag = sound_flag - 8;
                     this.Check_mmc5.Checked = true;
                 }
 
-                if (yj >= 4)
+                if (sound_flag >= 4)
                 {
-                    yj = yj - 4;
+                    sound_flag = sound_flag - 4;
                     this.Check_fds.Checked = true;
                 }
 
-                if (yj >= 2)
+                if (sound_flag >= 2)
                 {
-                    yj = yj - 2;
+                    sound_flag = sound_flag - 2;
                     this.Check_vrc7.Checked = true;
                 }
 
-                if (yj >= 1)
+                if (sound_flag >= 1)
                 {
-                    yj =yj -1;
+                    sound_flag = sound_flag - 1;
                     this.Check_vrc6.Checked = true;
                 }
 
@@ -302,43 +300,43 @@ namespace MIROLIA
                 this.Text_Composer.Text = INIT_COMPOSER;
                 this.Text_Copyright.Text = INIT_COPYRIGHT;
 
-                int yj = INIT_SOUND;
+                int sound_flag = INIT_SOUND;
 
                 // Same highest-first decoding as File_Load, applied to the byte saved at load
                 // time.
-                if (yj >= 32)
+                if (sound_flag >= 32)
                 {
-                    yj = yj - 32;
+                    sound_flag = sound_flag - 32;
                     this.Check_fme7.Checked = true;
                 }
 
-                if (yj >= 16)
+                if (sound_flag >= 16)
                 {
-                    yj = yj - 16;
+                    sound_flag = sound_flag - 16;
                     this.Check_n106.Checked = true;
                 }
 
-                if (yj >= 8)
+                if (sound_flag >= 8)
                 {
-                    yj = yj - 8;
+                    sound_flag = sound_flag - 8;
                     this.Check_mmc5.Checked = true;
                 }
 
-                if (yj >= 4)
+                if (sound_flag >= 4)
                 {
-                    yj = yj - 4;
+                    sound_flag = sound_flag - 4;
                     this.Check_fds.Checked = true;
                 }
 
-                if (yj >= 2)
+                if (sound_flag >= 2)
                 {
-                    yj = yj - 2;
+                    sound_flag = sound_flag - 2;
                     this.Check_vrc7.Checked = true;
                 }
 
-                if (yj >= 1)
+                if (sound_flag >= 1)
                 {
-                    yj = yj = 1;
+                    sound_flag = sound_flag - 1;
                     this.Check_vrc6.Checked = true;
                 }
             }
