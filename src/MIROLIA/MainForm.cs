@@ -393,27 +393,27 @@ namespace MIROLIA
                         // Open, not Create: the file must already exist with the original
                         // contents.
                         FileStream open_file = new FileStream(saveFileDialog.FileName, FileMode.Open);
-                        BinaryWriter enc = new BinaryWriter(open_file, System.Text.Encoding.GetEncoding(932));
+                        BinaryWriter edit_file = new BinaryWriter(open_file, System.Text.Encoding.GetEncoding(932));
 
                         byte[] temp = null;
                         // Each text field is written from its fixed offset, cut at 32 bytes so it
                         // never runs into the next field, and then zero-filled to 32 bytes by nullin.
-                        enc.Seek(0xE, SeekOrigin.Begin);
+                        edit_file.Seek(0xE, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Music.Text);
-                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
-                        nullin(temp.Length,enc);
+                        edit_file.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
+                        nullin(temp.Length,edit_file);
 
-                        enc.Seek(0x2E, SeekOrigin.Begin);
+                        edit_file.Seek(0x2E, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Composer.Text);
-                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
-                        nullin(temp.Length, enc);
+                        edit_file.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
+                        nullin(temp.Length, edit_file);
 
-                        enc.Seek(0x4E, SeekOrigin.Begin);
+                        edit_file.Seek(0x4E, SeekOrigin.Begin);
                         temp = System.Text.Encoding.GetEncoding(932).GetBytes(Text_Copyright.Text);
-                        enc.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
-                        nullin(temp.Length,enc);
+                        edit_file.BaseStream.Write(temp, 0, Math.Min(temp.Length, 32));
+                        nullin(temp.Length,edit_file);
 
-                        enc.Seek(0x7B, SeekOrigin.Begin);
+                        edit_file.Seek(0x7B, SeekOrigin.Begin);
                         // The flag byte is rebuilt only from the six checkboxes, using the weights
                         // the loader decodes. For example, VRC6 and FDS give 1 + 4 = 5.
                         int p_int = 0;
@@ -423,23 +423,23 @@ namespace MIROLIA
                         if (Check_mmc5.Checked == true) p_int = p_int + 8;
                         if (Check_n106.Checked == true) p_int = p_int + 16;
                         if (Check_fme7.Checked == true) p_int = p_int + 32;
-                        enc.Write((byte)p_int);
+                        edit_file.Write((byte)p_int);
 
                         // Closed before logging, so the output file is complete even if writing
                         // the log fails.
-                        enc.Close();
+                        edit_file.Close();
                         open_file.Close();
 
                     //ifいれます
                         if (Check_logout.Checked == true)
                         {
                             //ログ出します
-                            string result_fchk = string.Empty;
+                            string log_filename = string.Empty;
                             // The log goes beside the output: song.nsf gives song_logfile.log in
                             // the same folder.
-                            result_fchk = System.IO.Path.GetDirectoryName(saveFileDialog.FileName)+"\\"+System.IO.Path.GetFileNameWithoutExtension(saveFileDialog.FileName)+"_logfile.log";
+                            log_filename = System.IO.Path.GetDirectoryName(saveFileDialog.FileName)+"\\"+System.IO.Path.GetFileNameWithoutExtension(saveFileDialog.FileName)+"_logfile.log";
 
-                            StreamWriter write_file = new StreamWriter(result_fchk,
+                            StreamWriter write_file = new StreamWriter(log_filename,
                                 false, System.Text.Encoding.GetEncoding(932));
 
                             // The creation time comes from the loaded path shown in Text_filename,
@@ -562,7 +562,7 @@ namespace MIROLIA
         /// <summary>
         /// Shift_JISに変換し出力する上で32バイトに足りない部分は0で埋める処理
         /// </summary>
-        private void nullin(int length, BinaryWriter enc)
+        private void nullin(int length, BinaryWriter edit_file)
         {
             // Pads a field to 32 bytes by writing 32 - length zeros. For example, 20 written bytes
             // get 12 zeros, exactly 32 get none, and a longer field gets no padding.
@@ -572,7 +572,7 @@ namespace MIROLIA
                 {
                     byte[] temp = new byte[1];
                     temp[0] = 0;
-                    enc.Write(temp);
+                    edit_file.Write(temp);
                 }
             }
         }
